@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour. Attaching it changes nothing at runtime.
+/// </summary>
+public class folhas : MonoBehaviour
+{
+    
+	// Use this for initialization
+	void Start ()
+    {
+
+    }
+	
+	// Update is called once per frame
+	void Update ()
+    {
+    }
+}

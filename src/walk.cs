@@ -1,0 +1,60 @@
+using UnityEngine;
+
+public class walk : MonoBehaviour
+{
+    public Transform distancia;
+    // Use this for initialization
+    private Botao inter;
+    public GameObject cube;
+    private void Start()
+    {
+        this.inter = this.cube.GetComponent<Botao>();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Route one runs while the button's caminho is false, route two while it is true. Steps
+        // are per frame.
+        if (inter.caminho == false)
+        {
+            this.transform.Translate(0.05f, 0, 0);
+            Vector3 localizacao = this.transform.position;
+            // Both checks run in order. Between x -16 and -9 both match, and the later one sets
+            // the rotation.
+            if (localizacao.x > -16)
+            {
+                this.transform.eulerAngles = new Vector3(0, 180f, 0);
+            }
+            Vector3 localizacao2 = this.transform.position;
+            if (localizacao2.x < -9)
+            {
+                this.transform.eulerAngles = new Vector3(0, 0, 0);
+            }
+        }
+        if (inter.caminho == true)
+        {
+            this.transform.Translate(0, 0, 0.1f);
+            Vector3 localizacao = this.transform.position;
+            if (localizacao.z > 24)
+            {
+                this.transform.eulerAngles = new Vector3(0, 180f, 0);
+            }
+            if(this.transform.position.z<15)
+            {
+                this.transform.eulerAngles = new Vector3(0, 0, 0);
+            }
+        }
+    }
+	void OnTriggerEnter (Collider other) 
+	{
+        if (other.collider.tag == "Player")
+        {
+            // Sends the assigned distancia transform to the start point when the player touches
+            // this guard.
+            distancia.position = new Vector3(671, -21.6f, -331.6f);
+        }
+        
+    }
+}

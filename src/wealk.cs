@@ -1,0 +1,58 @@
+using UnityEngine;
+
+public class wealk : MonoBehaviour
+{
+    public Transform distancia;
+    // Use this for initialization
+    private Botao inter;
+    public GameObject cube;
+    private void Start()
+    {
+        this.inter = this.cube.GetComponent<Botao>();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (inter.caminho == false)
+        {
+            // Moves 0.1 per frame, twice the step used by walk on this route.
+            this.transform.Translate(0.1f, 0, 0);
+
+            Vector3 localizacao = this.transform.position;
+            // Between x -30 and -20 both checks match, and the later one sets the rotation.
+            if (localizacao.x > -30)
+            {
+                this.transform.eulerAngles = new Vector3(0, 180f, 0);
+            }
+            Vector3 localizacao2 = this.transform.position;
+            if (localizacao2.x < -20)
+            {
+                this.transform.eulerAngles = new Vector3(0, 0, 0);
+            }
+        }
+        if (inter.caminho == true)
+        {
+
+           
+            this.transform.Translate(0, 0, 0.1f);
+            Vector3 localizacao = this.transform.position;
+            if (localizacao.z > 40)
+            {
+                this.transform.eulerAngles = new Vector3(0, 180f, 0);
+            }
+            if (this.transform.position.z < 20)
+            {
+                this.transform.eulerAngles = new Vector3(0, 0, 0);
+            }
+        }
+    }
+    /// <summary>
+    /// Empty, so touching this guard does not send the player back.
+    /// </summary>
+    void OnTriggerEnter(Collider other)
+    {
+        
+    }
+}
