@@ -61,7 +61,7 @@ public class IA : MonoBehaviour
 	{
 		if (other.collider.tag == "Player") 
 		{
-            player.position = new Vector3(671, -21.6f, -331.6f);
+            this.inter.transform.position = new Vector3(671, -21.6f, -331.6f);
 		}
 	}
 }

@@ -41,6 +41,14 @@ public class JogoTests
     }
 
     [Fact]
+    public void MonstroMandaOJogadorAoInicio()
+    {
+        Cena cena = new Cena();
+        cena.Jogar(1000, 0, 0, false);
+        Assert.Equal(inicio, cena.jogador.transform.position);
+    }
+
+    [Fact]
     public void WalkMandaSoOJogadorAoInicio()
     {
         Cena cena = new Cena();
