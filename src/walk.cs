@@ -21,14 +21,12 @@ public class walk : MonoBehaviour
         {
             this.transform.Translate(0.05f, 0, 0);
             Vector3 localizacao = this.transform.position;
-            // Both checks run in order. Between x -16 and -9 both match, and the later one sets
-            // the rotation.
-            if (localizacao.x > -16)
+            if (localizacao.x > -9)
             {
                 this.transform.eulerAngles = new Vector3(0, 180f, 0);
             }
             Vector3 localizacao2 = this.transform.position;
-            if (localizacao2.x < -9)
+            if (localizacao2.x < -16)
             {
                 this.transform.eulerAngles = new Vector3(0, 0, 0);
             }

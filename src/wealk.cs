@@ -21,13 +21,12 @@ public class wealk : MonoBehaviour
             this.transform.Translate(0.1f, 0, 0);
 
             Vector3 localizacao = this.transform.position;
-            // Between x -30 and -20 both checks match, and the later one sets the rotation.
-            if (localizacao.x > -30)
+            if (localizacao.x > -20)
             {
                 this.transform.eulerAngles = new Vector3(0, 180f, 0);
             }
             Vector3 localizacao2 = this.transform.position;
-            if (localizacao2.x < -20)
+            if (localizacao2.x < -30)
             {
                 this.transform.eulerAngles = new Vector3(0, 0, 0);
             }

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -57,5 +58,36 @@ public class JogoTests
         Assert.Equal(new Vector3(0, 0, 0), cena.jogador.transform.position);
         cena.Jogar(1, -12, 20, false);
         Assert.Equal(inicio, cena.jogador.transform.position);
+    }
+
+    [Fact]
+    public void WalkPatrulhaAsDuasRotas()
+    {
+        Cena cena = new Cena();
+        Patrulha(cena, cena.guardaWalk, false, -16, -9);
+        Patrulha(cena, cena.guardaWalk, true, 15, 24);
+    }
+
+    [Fact]
+    public void WealkPatrulhaAsDuasRotas()
+    {
+        Cena cena = new Cena();
+        Patrulha(cena, cena.guardaWealk, false, -30, -20);
+        Patrulha(cena, cena.guardaWealk, true, 20, 40);
+    }
+
+    /// <summary>Over 400 frames, the guard's x (z with E held at the button) reaches each end and no further.</summary>
+    private static void Patrulha(Cena cena, GameObject guarda, bool segurandoE, float ponta, float ponta2)
+    {
+        float min = float.MaxValue, max = float.MinValue;
+        for (int i = 0; i < 400; i++)
+        {
+            cena.Jogar(1, 0, 0, segurandoE);
+            Vector3 p = guarda.transform.position;
+            min = Math.Min(min, segurandoE ? p.z : p.x);
+            max = Math.Max(max, segurandoE ? p.z : p.x);
+        }
+        Assert.InRange(min, ponta - 0.15f, ponta + 0.15f);
+        Assert.InRange(max, ponta2 - 0.15f, ponta2 + 0.15f);
     }
 }
