@@ -47,11 +47,11 @@ public class wealk : MonoBehaviour
             }
         }
     }
-    /// <summary>
-    /// Empty, so touching this guard does not send the player back.
-    /// </summary>
     void OnTriggerEnter(Collider other)
     {
-        
+        if (other.collider.tag == "Player")
+        {
+            distancia.position = new Vector3(671, -21.6f, -331.6f);
+        }
     }
 }

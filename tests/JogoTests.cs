@@ -61,6 +61,14 @@ public class JogoTests
     }
 
     [Fact]
+    public void WealkMandaOJogadorAoInicio()
+    {
+        Cena cena = new Cena();
+        cena.Jogar(30, -21, 30, false);
+        Assert.Equal(inicio, cena.jogador.transform.position);
+    }
+
+    [Fact]
     public void WalkPatrulhaAsDuasRotas()
     {
         Cena cena = new Cena();
