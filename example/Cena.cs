@@ -61,10 +61,10 @@ public class Cena
         {
             Input.held.Add(KeyCode.E);
         }
+        Collider colisor = this.jogador.GetComponent<Collider>();
         for (int i = 0; i < quadros; i++)
         {
             this.objetos.ForEach(objeto => objeto.SendMessage("Update"));
-            Collider colisor = this.jogador.GetComponent<Collider>();
             if (this.Perto(this.botao))
             {
                 this.botao.SendMessage("OnTriggerStay", colisor);
