@@ -4,11 +4,11 @@ public class IA : MonoBehaviour
 {
 
     // Use this for initialization
-    private player inter;
+    private player jogador;
     public GameObject monstro;
     private void Start()
     {
-        this.inter = this.monstro.GetComponent<player>();
+        this.jogador = this.monstro.GetComponent<player>();
 		
     }
     
@@ -61,7 +61,7 @@ public class IA : MonoBehaviour
 	{
 		if (other.collider.tag == "Player") 
 		{
-            this.inter.transform.position = new Vector3(671, -21.6f, -331.6f);
+            this.jogador.transform.position = new Vector3(671, -21.6f, -331.6f);
 		}
 	}
 }
