@@ -20,13 +20,11 @@ public class walk : MonoBehaviour
         if (inter.caminho == false)
         {
             this.transform.Translate(0.05f, 0, 0);
-            Vector3 localizacao = this.transform.position;
-            if (localizacao.x > -9)
+            if (this.transform.position.x > -9)
             {
                 this.transform.eulerAngles = new Vector3(0, 180f, 0);
             }
-            Vector3 localizacao2 = this.transform.position;
-            if (localizacao2.x < -16)
+            if (this.transform.position.x < -16)
             {
                 this.transform.eulerAngles = new Vector3(0, 0, 0);
             }
@@ -34,8 +32,7 @@ public class walk : MonoBehaviour
         if (inter.caminho == true)
         {
             this.transform.Translate(0, 0, 0.1f);
-            Vector3 localizacao = this.transform.position;
-            if (localizacao.z > 24)
+            if (this.transform.position.z > 24)
             {
                 this.transform.eulerAngles = new Vector3(0, 180f, 0);
             }

@@ -20,13 +20,11 @@ public class wealk : MonoBehaviour
             // Moves 0.1 per frame, twice the step used by walk on this route.
             this.transform.Translate(0.1f, 0, 0);
 
-            Vector3 localizacao = this.transform.position;
-            if (localizacao.x > -20)
+            if (this.transform.position.x > -20)
             {
                 this.transform.eulerAngles = new Vector3(0, 180f, 0);
             }
-            Vector3 localizacao2 = this.transform.position;
-            if (localizacao2.x < -30)
+            if (this.transform.position.x < -30)
             {
                 this.transform.eulerAngles = new Vector3(0, 0, 0);
             }
@@ -36,8 +34,7 @@ public class wealk : MonoBehaviour
 
            
             this.transform.Translate(0, 0, 0.1f);
-            Vector3 localizacao = this.transform.position;
-            if (localizacao.z > 40)
+            if (this.transform.position.z > 40)
             {
                 this.transform.eulerAngles = new Vector3(0, 180f, 0);
             }
